@@ -1,0 +1,10 @@
+using SmartAssembly.Attributes.Integration;
+
+namespace Integration
+{
+    [DoNotObfuscate, DoNotObfuscateType]
+    public enum AbFirmType
+    {
+        None, Individual, Proprietor, Partner, LLP, Company, Overseas, CooperativeSociety
+    }
+}
