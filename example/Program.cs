@@ -25,7 +25,7 @@ namespace Integration
 
             DataContractSerializer serializer = new DataContractSerializer(typeof(IntegrationRetObject));
             StringWriter strWriter = new StringWriter();
-            using (XmlWriter xmlWriter = XmlWriter.Create(strWriter, new XmlWriterSettings { Indent = true }))
+            using (XmlWriter xmlWriter = XmlWriter.Create(strWriter, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true }))
                 serializer.WriteObject(xmlWriter, ret);
             String xml = strWriter.ToString();
             Console.WriteLine(xml);
